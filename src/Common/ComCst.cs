@@ -37,7 +37,7 @@ namespace WhitePixel.Common
         /// <summary>
         /// 内部で出力される画像ファイルのパス
         /// </summary>
-        public const string CapImg = @".\CapImg.png";
+        public const string CapImg = "CapImg.png";
 
         /// <summary>
         /// Key names used in the ini file; InitRead and InitWrite must use the same ones.
@@ -132,10 +132,10 @@ namespace WhitePixel.Common
             public const string ReadMe = @".\README.txt";
 
             /// <summary>Iniファイル</summary>
-            public const string IniFile = @".\WhitePixel.ini";
+            public const string IniFile = "WhitePixel.ini";
 
             /// <summary>内部で出力される集計結果のHTMLファイルのパス</summary>
-            public const string HtmFile = @".\RGB.html";
+            public const string HtmFile = "RGB.html";
 
         } // end of Path
 

@@ -42,7 +42,7 @@ namespace WhitePixel.Common.Model
             {
                 // ImageBoxに画像を表示
                 lstHtml.Add(string.Format("<img src=\"{0}\">",
-                            @".\CapImg.png"));
+                            ComCst.CapImg));
             }
             else if (ComGlobal.gBitmap.Width > ComGlobal.gBitmap.Height)
             {
@@ -51,7 +51,7 @@ namespace WhitePixel.Common.Model
 
                 // ImageBoxに画像を表示
                 lstHtml.Add(string.Format("<img src=\"{0}\" height=\"{1}\" width=\"{2}\">",
-                            @".\CapImg.png",(int)wRate,(int)500));
+                            ComCst.CapImg,(int)wRate,(int)500));
             }
             else
             {
@@ -60,7 +60,7 @@ namespace WhitePixel.Common.Model
 
                 // ImageBoxに画像を表示
                 lstHtml.Add(string.Format("<img src=\"{0}\" height=\"{1}\" width=\"{2}\">",
-                            @".\CapImg.png",(int)500,  (int)wRate));
+                            ComCst.CapImg,(int)500,  (int)wRate));
             }
             lstHtml.Add("</td>");
             lstHtml.Add("</table>");

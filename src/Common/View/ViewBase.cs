@@ -128,7 +128,7 @@ namespace WhitePixel.Common.View
         /// <param name="pE"></param>
         public void EnterToNextControl(KeyEventArgs pE)
         {
-            Keys wMyKey = pE.KeyData;
+            Keys wMyKey = pE.KeyCode;
             //catch each char pressed and then handle it. 
             if (wMyKey == Keys.Enter)
             {

@@ -23,11 +23,12 @@ namespace WhitePixel.WhitePixelMain.View
 
         public WhitePixelMainView()
         {
-            InitializeComponent();
             // The static reference must be set before the model is built, because the model and
-            // other code reach the form through View.
+            // other code reach the form through View. Both come before InitializeComponent, whose
+            // auto-scaling already raises Resize.
             view = this;
             model = new WhitePixelMainModel(this);
+            InitializeComponent();
         }
 
         // ==============================================================
