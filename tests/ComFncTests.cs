@@ -80,6 +80,27 @@ namespace WhitePixel.Tests
             }
             Assert.True(wJoined);
 
+            // From the form's own thread the work runs at once instead of waiting on itself.
+            bool wOwnJoined = false;
+            var wOwner = new Thread(() =>
+            {
+                var wOwn = new Form();
+                wOwn.Show();
+                ComFnc.ThreadStartJoin(wOwn, () => wOwnJoined = true);
+            }) { IsBackground = true };
+            wOwner.Start();
+            Assert.True(wOwner.Join(5000) && wOwnJoined);
+
+            // A failure of the marshalled work is shown, not dropped.
+            var wFailing = Task.Run(() => ComFnc.CrossThread(wForm, () => { throw new InvalidOperationException("失敗"); }));
+            Assert.True(ClosesAModalBox(() =>
+            {
+                while (!wFailing.IsCompleted)
+                {
+                    Application.DoEvents();
+                }
+            }));
+
             bool wDirect = false;
             ComFnc.CrossThread(wForm, () => wDirect = true);
             Assert.True(wDirect);
@@ -88,33 +109,17 @@ namespace WhitePixel.Tests
         [Fact]
         public void ExcepMsgShowsAndCopiesTheMessage()
         {
-            bool wShown = false;
-            var wTimer = new System.Windows.Forms.Timer { Interval = 300 };
-            wTimer.Tick += (s, e) =>
+            Assert.True(ClosesAModalBox(() =>
             {
-                foreach (Form wForm in Application.OpenForms)
+                try
                 {
-                    if (wForm.Modal)
-                    {
-                        wTimer.Stop();
-                        wShown = true;
-                        wForm.Close();
-                        return;
-                    }
+                    throw new InvalidOperationException("壊れました");
                 }
-            };
-            wTimer.Start();
-            try
-            {
-                throw new InvalidOperationException("壊れました");
-            }
-            catch (InvalidOperationException wEx)
-            {
-                ComFnc.ExcepMsg(wEx);
-            }
-            wTimer.Stop();
-
-            Assert.True(wShown);
+                catch (InvalidOperationException wEx)
+                {
+                    ComFnc.ExcepMsg(wEx);
+                }
+            }));
             Assert.Contains("【 メッセージ 】\n壊れました\n", Clipboard.GetText());
         }
     }

@@ -38,15 +38,23 @@ namespace WhitePixel.Tests
                             - SystemInformation.CaptionHeight - pView.MainMenuStrip.Height - 68);
         }
 
-        /// <summary>Runs 集計 from its menu; Mono's shell throws on opening any document.</summary>
+        /// <summary>
+        /// Runs 集計 from its menu; Mono's shell throws on opening any document. As under a debugger
+        /// on Windows, a control touched from another thread than its own throws meanwhile.
+        /// </summary>
         private static void Sum(WhitePixelMainView pView)
         {
+            Control.CheckForIllegalCrossThreadCalls = true;
             try
             {
                 pView.MenuItem_Sum.PerformClick();
             }
             catch (Win32Exception)
             {
+            }
+            finally
+            {
+                Control.CheckForIllegalCrossThreadCalls = false;
             }
         }
 

@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 using WhitePixel.Common.View;
@@ -39,6 +40,12 @@ namespace WhitePixel.Tests
             int wBefore = wView.mResizes;
             wView.Width += 10;
             Assert.Equal(wBefore + 1, wView.mResizes);
+
+            // A failing Load handler is shown, and the form still opens.
+            var wFailing = new ProbeView();
+            wFailing.Load += (s, e) => { throw new InvalidOperationException("読込失敗"); };
+            Assert.True(ClosesAModalBox(() => wFailing.Show()));
+            Assert.True(wFailing.Visible);
         }
 
         [Fact]

@@ -53,6 +53,30 @@ namespace WhitePixel.Tests
             return wView;
         }
 
+        /// <summary>Runs pAction, closes the modal box that it opens and tells whether one opened.</summary>
+        protected static bool ClosesAModalBox(Action pAction)
+        {
+            bool wShown = false;
+            var wTimer = new Timer { Interval = 300 };
+            wTimer.Tick += (s, e) =>
+            {
+                foreach (Form wForm in Application.OpenForms)
+                {
+                    if (wForm.Modal)
+                    {
+                        wTimer.Stop();
+                        wShown = true;
+                        wForm.Close();
+                        return;
+                    }
+                }
+            };
+            wTimer.Start();
+            pAction();
+            wTimer.Stop();
+            return wShown;
+        }
+
         /// <summary>The model the view built for itself.</summary>
         protected static WhitePixelMainModel Model(WhitePixelMainView pView)
         {

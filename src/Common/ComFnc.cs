@@ -103,8 +103,12 @@ namespace WhitePixel.Common
             //エラー内容を表示する
             System.Windows.Forms.MessageBox.Show(wMsg);
 
-            // Clipboard.SetText needs an STA thread; on a plain worker thread this call throws.
-            System.Windows.Forms.Clipboard.SetText(wMsg);
+            // Clipboard.SetText needs an STA thread, and CrossThread calls this from a worker
+            // thread, so the copy runs on an STA thread of its own.
+            System.Threading.Thread wClip = new System.Threading.Thread(() => System.Windows.Forms.Clipboard.SetText(wMsg));
+            wClip.SetApartmentState(System.Threading.ApartmentState.STA);
+            wClip.Start();
+            wClip.Join();
         }
 
         /// <summary>
@@ -132,8 +136,13 @@ namespace WhitePixel.Common
         public static void ThreadStartJoin(Control pTarget, Action pFunc)
         {
             // Same as ThreadStart but blocks the caller until the worker finishes. If the caller
-            // is the UI thread of pTarget, Invoke waits for that thread while it waits in Join, so
-            // the two never finish.
+            // is the UI thread of pTarget, Invoke would wait for that thread while it waits in
+            // Join, so the work runs there directly instead.
+            if (pTarget.InvokeRequired == false)
+            {
+                pFunc();
+                return;
+            }
             System.Threading.ThreadStart wTh = new System.Threading.ThreadStart(() =>
                                   {
                                       CrossThread( pTarget, pFunc);
@@ -162,11 +171,17 @@ namespace WhitePixel.Common
                     {
                         try
                         {
-                            // Any exception from Invoke or from pFunc itself is swallowed here, so
-                            // the outer catch only sees failures of the checks above.
+                            // An exception from Invoke or from pFunc itself goes on to the outer
+                            // catch and is shown; only a target closed meanwhile is skipped.
                             pTarget.Invoke(new Action(pFunc));
                         }
-                        catch { };
+                        catch
+                        {
+                            if (pTarget.IsDisposed == false && pTarget.IsHandleCreated)
+                            {
+                                throw;
+                            }
+                        };
                     }
                 }
                 catch (Exception wEx)
@@ -673,13 +688,13 @@ namespace WhitePixel.Common
         public static string CutLastSlash(string pDirPath)
         {
             // Also removes doubled and inner empty segments, e.g. "C:\\a\\\\b\\" becomes "C:\a\b".
-            // A leading "\\" (UNC path) leaves an empty first segment, so the leading backslashes
-            // collapse to a single one.
+            // A leading "\\" (UNC path) leaves two empty segments; the second is kept so that both
+            // leading backslashes stay.
             string[] wSplitDir = pDirPath.Trim().Split('\\');
             string wCutDir = wSplitDir[0];
             for( int wLoop = 1 ; wLoop < wSplitDir.Length ; wLoop ++ )
             {
-                if (wSplitDir[wLoop] != string.Empty)
+                if (wSplitDir[wLoop] != string.Empty || (wLoop == 1 && pDirPath.Trim().StartsWith("\\\\")))
                 {
                     wCutDir = wCutDir + "\\" + wSplitDir[wLoop];
                 }
@@ -716,9 +731,10 @@ namespace WhitePixel.Common
             wdc.CopyFromScreen(wCapture, wCapStart,
                                new Size(wWidth, wHeight),
                                CopyPixelOperation.SourceCopy);
+            wdc.Dispose();
 
-            // The Graphics object is not disposed here; the caller owns the returned bitmap and
-            // must dispose it. Width or height of zero or less makes the Bitmap constructor throw.
+            // The caller owns the returned bitmap and must dispose it. Width or height of zero or
+            // less makes the Bitmap constructor throw.
             return wBitmap;
         }
         

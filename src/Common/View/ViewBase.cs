@@ -40,16 +40,20 @@ namespace WhitePixel.Common.View
             // mOnLoad is set before redraw is suspended and cleared after it resumes, so every
             // resize raised by base.OnLoad is dropped.
             mOnLoad = true;
-            // Exceptions from the Load handlers are swallowed; if one is thrown, EndUpdate is
-            // skipped and the form stays with redraw off.
+            // An exception from the Load handlers is shown with ComFnc.ExcepMsg, and redraw is
+            // turned back on in any case.
             try
             {
                 ComFnc.BegUpdate(this); //必須在此前面让控件不可见
                 base.OnLoad(e);
-                ComFnc.EndUpdate(this); //必須在此后，让控件可见
             }
-            catch (Exception)
+            catch (Exception wEx)
             {
+                ComFnc.ExcepMsg(wEx);
+            }
+            finally
+            {
+                ComFnc.EndUpdate(this); //必須在此后，让控件可见
             }
             mOnLoad = false;
 

@@ -102,8 +102,9 @@ namespace WhitePixel.WhitePixelMain.Model
         public void MainView_Move()
         {
             // Stays false until Load has finished, so moves caused while the form is being set up
-            // are not recorded as the saved position.
-            if (ComGlobal.gRecordPos)
+            // are not recorded as the saved position. A minimised window is moved off-screen, which
+            // must not be kept as the position to save either.
+            if (ComGlobal.gRecordPos && view.WindowState != FormWindowState.Minimized)
             {
                 ComGlobal.gAppPos.Top = view.Top;
                 ComGlobal.gAppPos.Left = view.Left;
@@ -178,6 +179,10 @@ namespace WhitePixel.WhitePixelMain.Model
         {
             // The capture runs before minimising, so the bitmap shows the screen area inside the
             // frame.
+            if (ComGlobal.gBitmap != null)
+            {
+                ComGlobal.gBitmap.Dispose();
+            }
             ComGlobal.gBitmap = ComFnc.GetAreaBitmap(view, mLT_X, mLT_Y, mRB_X, mRB_Y);
             ComGlobal.gBitmap.Save(ComCst.CapImg);
 
@@ -215,7 +220,8 @@ namespace WhitePixel.WhitePixelMain.Model
                     }
                 }
                 string sEndMsg = string.Empty;
-                if (iOrder > ComCst.Num.MaxList)
+                // The note that the list was cut comes only when there are more colours than rows.
+                if (ComGlobal.gDicRGB.Count > ComCst.Num.MaxList)
                 {
                     sEndMsg = string.Format("End Of List [Over Than {0}]", ComCst.Num.MaxList);
                 }
@@ -361,6 +367,7 @@ namespace WhitePixel.WhitePixelMain.Model
             // Replacing Region is what shows the see-through frame, so DrawSolid runs on every
             // resize.
             view.Region = new Region(path);
+            path.Dispose();
         }
 
         /// <summary>画面内矩形</summary>

@@ -73,11 +73,9 @@ namespace WhitePixel.WpAggregate.Model
                 DispControlText(view.lab_DispStartHour, StartTime.Hour.ToString());
                 DispControlText(view.lab_DispStartMin, StartTime.Minute.ToString());
                 DispControlText(view.lab_DispStartSec, StartTime.Second.ToString());
+                view.progBar_DoneParcent.Minimum = 0;
+                view.progBar_DoneParcent.Maximum = 100;
             });
-            // Set from the worker thread rather than through CrossThread, unlike the label
-            // updates.
-            view.progBar_DoneParcent.Minimum = 0;
-            view.progBar_DoneParcent.Maximum = 100;
 
             long dPastSec = 0;
             // Columns are walked in the outer loop, so pixel (i, j) is column i, row j.
