@@ -34,7 +34,7 @@ namespace WhitePixel.Tests
         /// <summary>The capture rectangle: 34 pixels inside the window's borders, caption and menu.</summary>
         private static Size Inside(WhitePixelMainView pView)
         {
-            return new Size(pView.ClientSize.Width - 68, pView.Height - 2 * ComFnc.GetAbyssWidthY(pView)
+            return new Size(pView.ClientSize.Width - 68, pView.Height - 2 * ComFnc.GetBorderWidthY(pView)
                             - SystemInformation.CaptionHeight - pView.MainMenuStrip.Height - 68);
         }
 

@@ -1094,12 +1094,12 @@ namespace WhitePixel.Common
         /// Half of the total frame width outside the client area, taken as the border width on one
         /// side.
         /// </summary>
-        public static int GetAbyssWidthX(WhitePixelMainView pView)
+        public static int GetBorderWidthX(WhitePixelMainView pView)
         {
             return (pView.Width - pView.ClientSize.Width) / 2;
 
         }
-        public static int GetAbyssWidthY(WhitePixelMainView pView)
+        public static int GetBorderWidthY(WhitePixelMainView pView)
         {
             // Removes the caption height first, so the result is the width of one remaining border
             // along the vertical edges.

@@ -58,7 +58,7 @@ namespace WhitePixel.WhitePixelMain.Model
             DrawSolid();
 
             // 小サイズの許容サイズを計算
-            ComGlobal.gAppMiniSize.Width = (34 + ComFnc.GetAbyssWidthX(view)) * 2 + 1;
+            ComGlobal.gAppMiniSize.Width = (34 + ComFnc.GetBorderWidthX(view)) * 2 + 1;
             // Minimum height: the non-client height plus the menu height plus 68, which is twice
             // the 34-pixel Inside margin, plus 1.
             ComGlobal.gAppMiniSize.Height = view.Height - view.ClientSize.Height + view.MainMenuStrip.Height + 68 + 1;
@@ -337,14 +337,14 @@ namespace WhitePixel.WhitePixelMain.Model
             // SetBounds.
             view.SetBounds(view.Left, view.Top, view.Width, view.Height);
 
-            int iAbyssWidthX = ComFnc.GetAbyssWidthX(view);
-            int iAbyssWidthY = ComFnc.GetAbyssWidthY(view);
-            mPosX = iAbyssWidthX;
+            int iBorderWidthX = ComFnc.GetBorderWidthX(view);
+            int iBorderWidthY = ComFnc.GetBorderWidthY(view);
+            mPosX = iBorderWidthX;
             // Top offset of the client area within the window: the border, caption and menu
             // heights added together.
-            mPosY = iAbyssWidthY + SystemInformation.CaptionHeight + view.MainMenuStrip.Height;
-            mPosMinusWidth = iAbyssWidthX * 2;
-            mPosMinusHeight = mPosY + iAbyssWidthY;
+            mPosY = iBorderWidthY + SystemInformation.CaptionHeight + view.MainMenuStrip.Height;
+            mPosMinusWidth = iBorderWidthX * 2;
+            mPosMinusHeight = mPosY + iBorderWidthY;
 
             mLT_X = ComCst.SquareWidth.Inside;
             mLT_Y = ComCst.SquareWidth.Inside + view.MainMenuStrip.Height + view.MainMenuStrip.Padding.Top;
@@ -356,13 +356,13 @@ namespace WhitePixel.WhitePixelMain.Model
             GraphicsPath path = new GraphicsPath();
 
             //  画面内矩形
-            DrawSolidAddRectangle11(path);
+            DrawSolidAddWindowRectangle(path);
             //  画面矩形
-            DrawSolidAddRectangle12(path);
+            DrawSolidAddClientRectangle(path);
             //  中矩形
-            DrawSolidAddRectangle13(path, ComCst.SquareWidth.Diff, ComCst.SquareWidth.Line);
+            DrawSolidAddLineInnerRectangle(path, ComCst.SquareWidth.Diff, ComCst.SquareWidth.Line);
             //  表示矩形
-            DrawSolidAddRectangle14(path, ComCst.SquareWidth.Diff);
+            DrawSolidAddLineOuterRectangle(path, ComCst.SquareWidth.Diff);
 
             // Replacing Region is what shows the see-through frame, so DrawSolid runs on every
             // resize.
@@ -371,7 +371,7 @@ namespace WhitePixel.WhitePixelMain.Model
         }
 
         /// <summary>画面内矩形</summary>
-        private void DrawSolidAddRectangle11(GraphicsPath pPath)
+        private void DrawSolidAddWindowRectangle(GraphicsPath pPath)
         {
             int iX1 = 0;
             int iY1 = 0;
@@ -381,7 +381,7 @@ namespace WhitePixel.WhitePixelMain.Model
         }
 
         /// <summary>画面矩形</summary>
-        private void DrawSolidAddRectangle12(GraphicsPath pPath)
+        private void DrawSolidAddClientRectangle(GraphicsPath pPath)
         {
             int iX1 = mPosX;
             int iY1 = mPosY;
@@ -391,7 +391,7 @@ namespace WhitePixel.WhitePixelMain.Model
         }
 
         /// <summary>中矩形</summary>
-        private void DrawSolidAddRectangle13(GraphicsPath pPath, int pDifWidth, int pLinWidth)
+        private void DrawSolidAddLineInnerRectangle(GraphicsPath pPath, int pDifWidth, int pLinWidth)
         {
             int iX1 = mPosX + pDifWidth + pLinWidth;
             int iY1 = mPosY + pDifWidth + pLinWidth;
@@ -404,7 +404,7 @@ namespace WhitePixel.WhitePixelMain.Model
         }
 
         /// <summary>表示矩形</summary>
-        private void DrawSolidAddRectangle14(GraphicsPath pPath, int pDifWidth)
+        private void DrawSolidAddLineOuterRectangle(GraphicsPath pPath, int pDifWidth)
         {
             int iX1 = mPosX + pDifWidth;
             int iY1 = mPosY + pDifWidth;
