@@ -203,7 +203,7 @@ namespace WhitePixel.WhitePixelMain.Model
                 WriteConts(sw, html.MakeImage());
                 WriteConts(sw, html.MakeTableTitle());
 
-                long iOrder = 1;
+                long lOrder = 1;
                 foreach (var item in qry)
                 {
                     string sRedVal = item.Key.Substring(0, 3);
@@ -211,10 +211,10 @@ namespace WhitePixel.WhitePixelMain.Model
                     string sBlueVal = item.Key.Substring(6, 3);
                     // The share is against all pixels in the capture, not only those counted, so
                     // an interrupted scan gives shares that sum to less than 100.
-                    WriteConts(sw, html.MakeItem(iOrder++, sRedVal, sGreenVal, sBlueVal, item.Value, (double)item.Value / (double)lTotalCount * 100));
-                    // At most MaxList rows are written. iOrder is already one past the last row
+                    WriteConts(sw, html.MakeItem(lOrder++, sRedVal, sGreenVal, sBlueVal, item.Value, (double)item.Value / (double)lTotalCount * 100));
+                    // At most MaxList rows are written. lOrder is already one past the last row
                     // here, so it exceeds MaxList only when the limit is reached.
-                    if (iOrder > ComCst.Num.MaxList)
+                    if (lOrder > ComCst.Num.MaxList)
                     {
                         break;
                     }

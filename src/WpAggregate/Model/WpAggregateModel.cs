@@ -77,7 +77,7 @@ namespace WhitePixel.WpAggregate.Model
                 view.progBar_DoneParcent.Maximum = 100;
             });
 
-            long dPastSec = 0;
+            long lPastSec = 0;
             // Columns are walked in the outer loop, so pixel (i, j) is column i, row j.
             for (int i = 0; i < ComGlobal.gBitmap.Width; i++)
             {
@@ -122,12 +122,12 @@ namespace WhitePixel.WpAggregate.Model
 
                         // The estimate is only recomputed when the seconds digit changes and at
                         // least 1% is done, which avoids dividing by a near-zero percentage.
-                        if (dPastSec != S1 && dParcent >= 1)
+                        if (lPastSec != S1 && dParcent >= 1)
                         {
                             // Projected total run time: 30 s elapsed at 25% gives 30 / 25 * 100 =
                             // 120 s, leaving 120 - 30 + 1 = 91 s.
-                            var RemainTotalSec = (long)(ElapsedSec / dParcent * 100);
-                            var RemainSec = RemainTotalSec - ElapsedSec + 1;
+                            var EstimateTotalSec = (long)(ElapsedSec / dParcent * 100);
+                            var RemainSec = EstimateTotalSec - ElapsedSec + 1;
                             var H2 = RemainSec / 3600;
                             var M2 = RemainSec % 3600 / 60;
                             var S2 = RemainSec % 60;
@@ -135,7 +135,7 @@ namespace WhitePixel.WpAggregate.Model
                             DispControlText(view.lab_DispRemainMin, M2.ToString());
                             DispControlText(view.lab_DispRemainSec, S2.ToString());
 
-                            var EndTime = StartTime.AddSeconds(RemainTotalSec);
+                            var EndTime = StartTime.AddSeconds(EstimateTotalSec);
                             DispControlText(view.lab_DispEndYear, EndTime.Year.ToString());
                             DispControlText(view.lab_DispEndMonth, EndTime.Month.ToString());
                             DispControlText(view.lab_DispEndDay, EndTime.Day.ToString());
@@ -144,7 +144,7 @@ namespace WhitePixel.WpAggregate.Model
                             DispControlText(view.lab_DispEndSec, EndTime.Second.ToString());
 
                         }
-                        dPastSec = S1;
+                        lPastSec = S1;
                     });
 
                     // Both loops test the flag so that a stop breaks out of the inner and then the
