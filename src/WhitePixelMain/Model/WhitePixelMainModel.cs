@@ -58,10 +58,10 @@ namespace WhitePixel.WhitePixelMain.Model
             DrawSolid();
 
             // 小サイズの許容サイズを計算
-            ComGlobal.gAppMiniSize.Width = (34 + ComFnc.GetBorderWidthX(view)) * 2 + 1;
-            // Minimum height: the non-client height plus the menu height plus 68, which is twice
-            // the 34-pixel Inside margin, plus 1.
-            ComGlobal.gAppMiniSize.Height = view.Height - view.ClientSize.Height + view.MainMenuStrip.Height + 68 + 1;
+            ComGlobal.gAppMiniSize.Width = (ComCst.SquareWidth.Inside + ComFnc.GetBorderWidthX(view)) * 2 + 1;
+            // Minimum height: the non-client height plus the menu height plus twice the Inside
+            // margin, plus 1.
+            ComGlobal.gAppMiniSize.Height = view.Height - view.ClientSize.Height + view.MainMenuStrip.Height + ComCst.SquareWidth.Inside * 2 + 1;
 
             // ウィンドウ位置保存ON
             ComGlobal.gRecordPos = true;

@@ -110,9 +110,8 @@ namespace WhitePixel.WpAggregate.Model
 
                         DateTime NowTime = DateTime.Now;
 
-                        // DateTime ticks are 100 ns, so dividing by 10,000,000 gives whole
-                        // seconds.
-                        long ElapsedSec = (NowTime.Ticks - StartTime.Ticks) / 10000000;
+                        // Dividing the ticks by TicksPerSecond gives whole seconds.
+                        long ElapsedSec = (NowTime.Ticks - StartTime.Ticks) / TimeSpan.TicksPerSecond;
                         long H1 = ElapsedSec / 3600;
                         long M1 = ElapsedSec % 3600 / 60;
                         long S1 = ElapsedSec % 60;
