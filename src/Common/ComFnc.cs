@@ -51,9 +51,8 @@ namespace WhitePixel.Common
         {
             // Builds one text block from the exception message and the source-file frames of the
             // stack trace, shows it in a message box and copies it to the clipboard.
-            string wMsg = null;
+            string wMsg = " ───────────────────────────────────";
             string wClass = null;
-            wMsg = " ───────────────────────────────────";
 
             //エラーパス取得
             string[] wgetPath = pEx.StackTrace.Split('\n');
@@ -173,7 +172,7 @@ namespace WhitePixel.Common
                         {
                             // An exception from Invoke or from pFunc itself goes on to the outer
                             // catch and is shown; only a target closed meanwhile is skipped.
-                            pTarget.Invoke(new Action(pFunc));
+                            pTarget.Invoke(pFunc);
                         }
                         catch
                         {
@@ -181,7 +180,7 @@ namespace WhitePixel.Common
                             {
                                 throw;
                             }
-                        };
+                        }
                     }
                 }
                 catch (Exception wEx)
@@ -259,8 +258,7 @@ namespace WhitePixel.Common
         public static string DigitFullToHalf(string pDigit)
         {
             string wRet = string.Empty;
-            pDigit = pDigit.Trim();
-            string wDigit = pDigit;
+            string wDigit = pDigit.Trim();
             for (int wLoop = 0; wLoop < wDigit.Length; wLoop++)
             {
                 var wType = wDigit[wLoop];
@@ -493,10 +491,9 @@ namespace WhitePixel.Common
         {
             string wRet = string.Empty;
             // No Trim here, unlike DigitFullToHalf; surrounding spaces are kept.
-            string wAlphabet = pAlphabet;
-            for (int wLoop = 0; wLoop < wAlphabet.Length; wLoop++)
+            for (int wLoop = 0; wLoop < pAlphabet.Length; wLoop++)
             {
-                var wType = wAlphabet[wLoop];
+                var wType = pAlphabet[wLoop];
                 switch (wType)
                 {
                     case 'ａ':
@@ -670,14 +667,12 @@ namespace WhitePixel.Common
         /// <returns></returns>
         public static string[] SplitText(string pText)
         {
-            string wCrLf = string.Empty;
-
             // CRLF is normalized first so it is not counted as two breaks, then lone CR; e.g.
             // "a\r\nb\rc" gives {"a","b","c"}. A trailing newline yields a final empty element.
-            wCrLf = pText.Replace("\r\n", "\n").Replace("\r", "\n");
+            string wText = pText.Replace("\r\n", "\n").Replace("\r", "\n");
 
             //文字列を配列にする
-            return wCrLf.Split('\n');
+            return wText.Split('\n');
         }
 
         /// <summary>

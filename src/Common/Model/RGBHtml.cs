@@ -47,20 +47,20 @@ namespace WhitePixel.Common.Model
             else if (ComGlobal.gBitmap.Width > ComGlobal.gBitmap.Height)
             {
                 //通常の形状の画像は長辺を500基準
-                double wRate = ((double)ComGlobal.gBitmap.Height /(double)ComGlobal.gBitmap.Width) * 500;
+                double wRate = ((double)ComGlobal.gBitmap.Height / ComGlobal.gBitmap.Width) * 500;
 
                 // ImageBoxに画像を表示
                 lstHtml.Add(string.Format("<img src=\"{0}\" height=\"{1}\" width=\"{2}\">",
-                            ComCst.CapImg,(int)wRate,(int)500));
+                            ComCst.CapImg,(int)wRate,500));
             }
             else
             {
                 //通常の形状の画像は長辺を500基準
-                double wRate = ((double)ComGlobal.gBitmap.Width /  (double)ComGlobal.gBitmap.Height) * 500;
+                double wRate = ((double)ComGlobal.gBitmap.Width / ComGlobal.gBitmap.Height) * 500;
 
                 // ImageBoxに画像を表示
                 lstHtml.Add(string.Format("<img src=\"{0}\" height=\"{1}\" width=\"{2}\">",
-                            ComCst.CapImg,(int)500,  (int)wRate));
+                            ComCst.CapImg,500,  (int)wRate));
             }
             lstHtml.Add("</td>");
             lstHtml.Add("</table>");

@@ -87,7 +87,7 @@ namespace WhitePixel.WpAggregate.Model
                     // Each channel is zero-padded to three digits, giving a fixed nine-character
                     // key; R=5, G=128, B=255 becomes "005128255". The report later splits the key
                     // at offsets 0, 3 and 6.
-                    string sRGB = string.Format("{0:000}{1:000}{2:000}", (int)tColor.R, (int)tColor.G, (int)tColor.B);
+                    string sRGB = string.Format("{0:000}{1:000}{2:000}", tColor.R, tColor.G, tColor.B);
                     if (ComGlobal.gDicRGB.ContainsKey(sRGB))
                     {
                         ComGlobal.gDicRGB[sRGB]++;
@@ -181,7 +181,7 @@ namespace WhitePixel.WpAggregate.Model
         /// </summary>
         private double CalcParcent(long pDoneCount, long pTotalCount)
         {
-            return (double)pDoneCount / (double)pTotalCount * 100;
+            return (double)pDoneCount / pTotalCount * 100;
         }
 
     } // end of WpAggregateModel
