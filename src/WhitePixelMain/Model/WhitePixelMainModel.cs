@@ -119,17 +119,15 @@ namespace WhitePixel.WhitePixelMain.Model
             // 透明部分の作成
             DrawSolid();
             // サイズ許容範囲調整
-            int iAppMiniSizeWidth = ComGlobal.gAppMiniSize.Width;
-            int iAppMiniSizeHeight = ComGlobal.gAppMiniSize.Height;
             // Enforces the minimum computed in Load, so the capture area and frame keep a positive
             // size.
-            if (view.Width < iAppMiniSizeWidth)
+            if (view.Width < ComGlobal.gAppMiniSize.Width)
             {
-                view.Width = iAppMiniSizeWidth;
+                view.Width = ComGlobal.gAppMiniSize.Width;
             }
-            if (view.Height < iAppMiniSizeHeight)
+            if (view.Height < ComGlobal.gAppMiniSize.Height)
             {
-                view.Height = iAppMiniSizeHeight;
+                view.Height = ComGlobal.gAppMiniSize.Height;
             }
             // 描画抑止を解除
             ComFnc.EndUpdate(view);
@@ -211,7 +209,7 @@ namespace WhitePixel.WhitePixelMain.Model
                     string sBlueVal = item.Key.Substring(6, 3);
                     // The share is against all pixels in the capture, not only those counted, so
                     // an interrupted scan gives shares that sum to less than 100.
-                    WriteConts(sw, html.MakeItem(lOrder++, sRedVal, sGreenVal, sBlueVal, item.Value, (double)item.Value / (double)lTotalCount * 100));
+                    WriteConts(sw, html.MakeItem(lOrder++, sRedVal, sGreenVal, sBlueVal, item.Value, (double)item.Value / lTotalCount * 100));
                     // At most MaxList rows are written. lOrder is already one past the last row
                     // here, so it exceeds MaxList only when the limit is reached.
                     if (lOrder > ComCst.Num.MaxList)
@@ -375,9 +373,9 @@ namespace WhitePixel.WhitePixelMain.Model
         {
             int iX1 = 0;
             int iY1 = 0;
-            int iX2 = view.Width;
-            int iY2 = view.Height;
-            pPath.AddRectangle(new Rectangle(iX1, iY1, iX2, iY2));
+            int iWidth = view.Width;
+            int iHeight = view.Height;
+            pPath.AddRectangle(new Rectangle(iX1, iY1, iWidth, iHeight));
         }
 
         /// <summary>画面矩形</summary>
@@ -385,9 +383,9 @@ namespace WhitePixel.WhitePixelMain.Model
         {
             int iX1 = mPosX;
             int iY1 = mPosY;
-            int iX2 = view.Width - mPosMinusWidth;
-            int iY2 = view.Height - mPosMinusHeight;
-            pPath.AddRectangle(new Rectangle(iX1, iY1, iX2, iY2));
+            int iWidth = view.Width - mPosMinusWidth;
+            int iHeight = view.Height - mPosMinusHeight;
+            pPath.AddRectangle(new Rectangle(iX1, iY1, iWidth, iHeight));
         }
 
         /// <summary>中矩形</summary>
@@ -397,10 +395,9 @@ namespace WhitePixel.WhitePixelMain.Model
             int iY1 = mPosY + pDifWidth + pLinWidth;
             // The line rectangle is inset by Diff + Line on each side; with 32 and 2 that removes
             // 68 from the width.
-            int iX2 = view.Width - mPosMinusWidth - ((pDifWidth + pLinWidth) * 2);
-            int iY2 = view.Height - mPosMinusHeight - ((pDifWidth + pLinWidth) * 2);
-            Rectangle rt = new Rectangle(iX1, iY1, iX2, iY2);
-            pPath.AddRectangle(rt);
+            int iWidth = view.Width - mPosMinusWidth - ((pDifWidth + pLinWidth) * 2);
+            int iHeight = view.Height - mPosMinusHeight - ((pDifWidth + pLinWidth) * 2);
+            pPath.AddRectangle(new Rectangle(iX1, iY1, iWidth, iHeight));
         }
 
         /// <summary>表示矩形</summary>
@@ -408,10 +405,9 @@ namespace WhitePixel.WhitePixelMain.Model
         {
             int iX1 = mPosX + pDifWidth;
             int iY1 = mPosY + pDifWidth;
-            int iX2 = view.Width - mPosMinusWidth - (pDifWidth * 2);
-            int iY2 = view.Height - mPosMinusHeight - (pDifWidth * 2);
-            Rectangle rt = new Rectangle(iX1, iY1, iX2, iY2);
-            pPath.AddRectangle(rt);
+            int iWidth = view.Width - mPosMinusWidth - (pDifWidth * 2);
+            int iHeight = view.Height - mPosMinusHeight - (pDifWidth * 2);
+            pPath.AddRectangle(new Rectangle(iX1, iY1, iWidth, iHeight));
         }
 
         /// <summary>
@@ -434,7 +430,7 @@ namespace WhitePixel.WhitePixelMain.Model
                         SizeWidth(-1);
                         break;
                     case Keys.Up:
-                        SizeHeight(-1); ;
+                        SizeHeight(-1);
                         break;
                     case Keys.Down:
                         SizeHeight(1);
